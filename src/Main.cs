@@ -170,6 +170,7 @@ namespace IxreTia
                     this.lblcishu.Text = this.u.Beike_yu.ToString() + "分";
                     this.panel2.Visible = true;
                     this.handler.SaveUser(username, password, this.cbname.Checked);
+                    this.LoadTask();
                 }
                 else
                 {
