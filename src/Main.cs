@@ -113,9 +113,9 @@ namespace IxreTia
                     string str2 = this.lblcishu.Text.Replace("分", "").Trim();
                     int num2 = int.Parse(str2) + num;
                     IxreTia.JALTAVIO.Login.QY_User local1 = this.u;
-                    local1.Beike_zong = local1.Beike_zong + num2;
+                    local1.Beike_zong = local1.Beike_zong + num;
                     IxreTia.JALTAVIO.Login.QY_User local2 = this.u;
-                    local2.Beike_yu = local2.Beike_yu + num2;
+                    local2.Beike_yu = local2.Beike_yu + num;
                     this.lblcishu.Text = num2.ToString() + "分";
                 }
                 return num;

@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization.Formatters.Binary;
+using System.Threading;
 using System.Windows.Forms;
 using IxreTia.Common.Model;
 using IxreTia.JALTAVIO.Login;
@@ -22,6 +23,7 @@ namespace IxreTia.Tests
 
         public MainTests()
         {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             File.Delete(DataFile);
             main = new Main();
             IntPtr handle = main.Handle;
@@ -51,6 +53,7 @@ namespace IxreTia.Tests
             while (Rows(main).Any(r => r[1] == "正在处理") && DateTime.Now < until)
             {
                 Application.DoEvents();
+                Thread.Sleep(10);
             }
             return Rows(main);
         }
