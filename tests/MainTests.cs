@@ -46,15 +46,21 @@ namespace IxreTia.Tests
             return list.Items.Cast<ListViewItem>().Select(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray()).ToList();
         }
 
-        /// <summary>Pumps the window's messages until every row has ended.</summary>
-        public static List<string[]> Ended(Main main)
+        /// <summary>Pumps the window's messages until done, for 20 seconds at the most.</summary>
+        public static void Until(Func<bool> done)
         {
             DateTime until = DateTime.Now.AddSeconds(20);
-            while (Rows(main).Any(r => r[1] == "正在处理") && DateTime.Now < until)
+            while (!done() && DateTime.Now < until)
             {
                 Application.DoEvents();
                 Thread.Sleep(10);
             }
+        }
+
+        /// <summary>Pumps the window's messages until every row has ended.</summary>
+        public static List<string[]> Ended(Main main)
+        {
+            Until(() => !Rows(main).Any(r => r[1] == "正在处理"));
             return Rows(main);
         }
 

@@ -33,7 +33,7 @@ namespace IxreTia.Tests
             WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + port + "/");
             main = new Main();
             main.Show();
-            Until(() => Status(main) == "正常");
+            MainTests.Until(() => Status(main) == "正常");
         }
 
         public void Dispose()
@@ -44,16 +44,6 @@ namespace IxreTia.Tests
                 notifier.Dispose();
             }
             standIn.Stop();
-        }
-
-        static void Until(Func<bool> done)
-        {
-            DateTime until = DateTime.Now.AddSeconds(20);
-            while (!done() && DateTime.Now < until)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
         }
 
         static string Status(Main main)
@@ -167,7 +157,7 @@ namespace IxreTia.Tests
         public void AdClickReachesTheService()
         {
             main.ADClick(2);
-            Until(() => standIn.Clicks(2) == 1);
+            MainTests.Until(() => standIn.Clicks(2) == 1);
             Assert.Equal(1, standIn.Clicks(2));
         }
     }

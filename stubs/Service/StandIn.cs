@@ -53,8 +53,9 @@ namespace IxreTia.Stubs
                 }
                 else if (f[0] == "material")
                 {
-                    materials[Key(new Uri(f[1]))] = new[] { int.Parse(f[2]), int.Parse(f[3]) };
-                    pages.Prefixes.Add("http://" + new Uri(f[1]).Host + ":" + port + "/");
+                    Uri address = new Uri(f[1]);
+                    materials[Key(address)] = new[] { int.Parse(f[2]), int.Parse(f[3]) };
+                    pages.Prefixes.Add("http://" + address.Host + ":" + port + "/");
                 }
                 else if (f[0] == "ad")
                 {
@@ -176,8 +177,9 @@ namespace IxreTia.Stubs
                 {
                     return new SC_Result { State = 1 };
                 }
+                string charge = username + " " + Key(uri);
                 SC_Result done;
-                if (charged.TryGetValue(username + " " + Key(uri), out done))
+                if (charged.TryGetValue(charge, out done))
                 {
                     return new SC_Result { State = 3, Downurl = done.Downurl, Paswsord = done.Paswsord, KFen = 0 };
                 }
@@ -187,7 +189,7 @@ namespace IxreTia.Stubs
                 }
                 u.Beike_yu -= material[1];
                 done = new SC_Result { State = 2, Downurl = "http://localhost:" + port + "/down/" + material[0], Paswsord = random.Next(100000, 1000000).ToString(), KFen = material[1] };
-                charged[username + " " + Key(uri)] = done;
+                charged[charge] = done;
                 return done;
             }
         }
