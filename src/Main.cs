@@ -199,13 +199,22 @@ namespace IxreTia
         }
         private void backInfo_DoWork(object sender, DoWorkEventArgs e)
         {
-            this.LoadUserPassword();
-            this.LoadGG();
+            // The controls are set on the window's thread. Under Mono, Invoke runs the delegate on the
+            // calling thread while Load is raised, so it is posted with BeginInvoke and awaited.
+            base.EndInvoke(base.BeginInvoke(new MethodInvoker(this.LoadUserPassword)));
+            base.EndInvoke(base.BeginInvoke(new MethodInvoker(this.LoadGG)));
             this.handler.CheckUpdate(this.bll_update, this.ClientVer);
             bool flag = this.handler.SaveAD(this.bll_update);
             if (flag)
             {
-                this.lbltishi.Text = "正常";
+                base.BeginInvoke(new MethodInvoker(delegate { this.lbltishi.Text = "正常"; }));
+            }
+        }
+        private void backInfo_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                base.BeginInvoke(new MethodInvoker(delegate { this.lbltishi.Text = e.Error.GetBaseException().Message; }));
             }
         }
         private void txtPassword_KeyDown(object sender, KeyEventArgs e)
@@ -613,6 +622,7 @@ namespace IxreTia
             this.notifyIcon1.Visible = true;
             this.notifyIcon1.MouseDoubleClick += new MouseEventHandler(this.notifyIcon1_MouseDoubleClick);
             this.backInfo.DoWork += new DoWorkEventHandler(this.backInfo_DoWork);
+            this.backInfo.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.backInfo_RunWorkerCompleted);
             this.sucaiList1.Location = new Point(3, 0x42);
             this.sucaiList1.Name = "sucaiList1";
             this.sucaiList1.Size = new Size(0x20b, 0xbf);

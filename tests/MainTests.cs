@@ -18,6 +18,9 @@ namespace IxreTia.Tests
 {
     public class MainTests : IDisposable
     {
+        /// <summary>A GG_Item subtype that the data file's serializer doesn't know.</summary>
+        class UnknownItem : GG_Item { }
+
         public static readonly string DataFile = AppDomain.CurrentDomain.BaseDirectory + "data.dat";
         readonly Main main;
 
@@ -137,6 +140,9 @@ namespace IxreTia.Tests
             Dictionary<string, GG_Item> loaded = new GGData().LoadDat();
             Assert.Equal("广告", loaded["popIMG"].Con);
             Assert.Equal(3, loaded["popIMG"].Autoid);
+            data.AddItem("bottomIMG", new UnknownItem());
+            Assert.ThrowsAny<Exception>(() => data.SaveDat());
+            Assert.Equal("广告", new GGData().LoadDat()["popIMG"].Con);
             Assert.Null(main.handler.LoadDat("data.dat"));
         }
     }

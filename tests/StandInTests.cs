@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
@@ -6,6 +7,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Threading;
 using System.Windows.Forms;
 using CustomUIControls;
@@ -88,6 +90,18 @@ namespace IxreTia.Tests
                 Assert.Equal("购买充值码", MainTests.Field<ToolStripStatusLabel>(next, "chongzhi").Text);
                 Assert.Equal("开通会员,下载更快", next.popItem.Con);
             }
+            Hashtable data = main.handler.LoadDat("data.dat");
+            ((Dictionary<string, GG_Item>)data["AD"])["bottomIMG"].Imagebyte = null;
+            using (FileStream fs = File.Create(MainTests.DataFile))
+            {
+                new BinaryFormatter().Serialize(fs, data);
+            }
+            using (Main next = new Main())
+            {
+                next.Show();
+                MainTests.Until(() => Status(next) != "正在链接....");
+                Assert.NotEqual("正在链接....", Status(next));
+            }
         }
 
         [Fact]
@@ -103,9 +117,13 @@ namespace IxreTia.Tests
             Assert.True(main.handler.LoadDat("data.dat").ContainsKey("AD"));
             using (Main next = new Main())
             {
-                next.LoadUserPassword();
+                Thread filledOn = null;
+                MainTests.Field<TextBox>(next, "txtName").TextChanged += delegate { filledOn = Thread.CurrentThread; };
+                next.Show();
+                MainTests.Until(() => Status(next) == "正常");
                 Assert.Equal("zhang", MainTests.Field<TextBox>(next, "txtName").Text);
                 Assert.Equal("123456", MainTests.Field<TextBox>(next, "txtPassword").Text);
+                Assert.Same(Thread.CurrentThread, filledOn);
             }
         }
 

@@ -52,9 +52,19 @@ namespace IxreTia.Common
             {
                 hashtable[key] = value;
             }
-            using (FileStream fs = new FileStream(AppDomain.CurrentDomain.BaseDirectory + "data.dat", FileMode.Create))
+            string filename = AppDomain.CurrentDomain.BaseDirectory + "data.dat";
+            // Written whole to data.dat.tmp first, so a failed write leaves data.dat as it was.
+            using (FileStream fs = new FileStream(filename + ".tmp", FileMode.Create))
             {
                 new BinaryFormatter().Serialize(fs, hashtable);
+            }
+            if (File.Exists(filename))
+            {
+                File.Replace(filename + ".tmp", filename, null);
+            }
+            else
+            {
+                File.Move(filename + ".tmp", filename);
             }
         }
 

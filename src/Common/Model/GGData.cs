@@ -30,15 +30,24 @@ namespace IxreTia.Common.Model
             try
             {
                 string filename = AppDomain.CurrentDomain.BaseDirectory + "data.dat";
-                // FileMode.Create truncates an existing data.dat before writing.
-                using (var fs = new FileStream(filename, FileMode.Create))
+                // Written whole to data.dat.tmp first, so a failed write leaves data.dat as it was.
+                using (var fs = new FileStream(filename + ".tmp", FileMode.Create))
                 {
                     DataContractSerializer serializer = new DataContractSerializer(typeof(Dictionary<string, GG_Item>));
                     serializer.WriteObject(fs, DataModel);
                 }
+                if (File.Exists(filename))
+                {
+                    File.Replace(filename + ".tmp", filename, null);
+                }
+                else
+                {
+                    File.Move(filename + ".tmp", filename);
+                }
             }
             catch (Exception ex)
             {
+                throw;
             }
         }
         public Dictionary<string, GG_Item> LoadDat()
