@@ -23,16 +23,16 @@ namespace IxreTia
     public class Main : Form
     {
         public ILogin bll_login;
-        public IxreTia.JALTAVIO.Handler.IHandler bll_handler;
+        public IHandler bll_handler;
         public IUpdateService bll_update;
         public JavaScriptSerializer jsonSerializer = new JavaScriptSerializer();
         public string ClientVer = "3.2";
-        public IxreTia.JALTAVIO.Login.QY_User u = null;
-        public IxreTia.JALTAVIO.Update.GG_Item popItem = null;
-        public IxreTia.JALTAVIO.Update.GG_Item bottomIMGItem = null;
-        public IxreTia.JALTAVIO.Update.GG_Item bottomTXTItem = null;
-        public IxreTia.JALTAVIO.Update.GG_Item stateShuomingItem = null;
-        public IxreTia.JALTAVIO.Update.GG_Item stateChongzhiItem = null;
+        public QY_User u = null;
+        public GG_Item popItem = null;
+        public GG_Item bottomIMGItem = null;
+        public GG_Item bottomTXTItem = null;
+        public GG_Item stateShuomingItem = null;
+        public GG_Item stateChongzhiItem = null;
         public bool popState;
         private WSHttpBinding httpBingingLogin = new WSHttpBinding();
         private EndpointAddress httpAddrLogin = new EndpointAddress("http://service.downloader.example/Login");
@@ -76,7 +76,7 @@ namespace IxreTia
             this.httpBingingLogin.Security.Mode = SecurityMode.None;
             this.bll_login = new ChannelFactory<ILogin>(this.httpBingingLogin, this.httpAddrLogin).CreateChannel();
             this.httpBingingHandler.Security.Mode = SecurityMode.None;
-            this.bll_handler = new ChannelFactory<IxreTia.JALTAVIO.Handler.IHandler>(this.httpBingingHandler, this.httpAddrHandler).CreateChannel();
+            this.bll_handler = new ChannelFactory<IHandler>(this.httpBingingHandler, this.httpAddrHandler).CreateChannel();
             this.bll_update = new ChannelFactory<IUpdateService>(this.basicBinding, this.basicAddr).CreateChannel();
         }
         public void Main_Load(object sender, EventArgs e)
@@ -112,10 +112,8 @@ namespace IxreTia
                 {
                     string str2 = this.lblcishu.Text.Replace("分", "").Trim();
                     int num2 = int.Parse(str2) + num;
-                    IxreTia.JALTAVIO.Login.QY_User local1 = this.u;
-                    local1.Beike_zong = local1.Beike_zong + num;
-                    IxreTia.JALTAVIO.Login.QY_User local2 = this.u;
-                    local2.Beike_yu = local2.Beike_yu + num;
+                    this.u.Beike_zong += num;
+                    this.u.Beike_yu += num;
                     this.lblcishu.Text = num2.ToString() + "分";
                 }
                 return num;
@@ -308,7 +306,7 @@ namespace IxreTia
             Hashtable hashtable = this.handler.LoadDat("data.dat");
             if (hashtable != null)
             {
-                Dictionary<string, IxreTia.JALTAVIO.Update.GG_Item> dictionary = (Dictionary<string, IxreTia.JALTAVIO.Update.GG_Item>) hashtable["AD"];
+                Dictionary<string, GG_Item> dictionary = (Dictionary<string, GG_Item>) hashtable["AD"];
                 if ((dictionary != null) && (dictionary.Count > 0))
                 {
                     if (dictionary.ContainsKey("bottomIMG"))
