@@ -64,7 +64,7 @@ namespace IxreTia.Core
         /// <summary>
         /// 增加一条素材
         /// </summary>
-        public Sucaier Add(string loadfile, IxreTia.JALTAVIO.Login.QY_User u, IxreTia.JALTAVIO.Handler.IHandler bll_handler)
+        public Sucaier Add(string loadfile, QY_User u, IxreTia.JALTAVIO.Handler.IHandler bll_handler)
         {
             // A check handler must be subscribed first; with several, only the last handler's
             // result decides.
@@ -96,16 +96,16 @@ namespace IxreTia.Core
                 case SucaierState.Sucai_Error_Address:
                 case SucaierState.Sucai_Error_Gongxiangfen:
                 case SucaierState.Sucai_Error_Wotubi:
-                    this.OnDownloadEnded((Sucaier)sender);
+                    this.OnDownloadEnded(sucaier);
                     break;
                 case SucaierState.Sucai_Working_Success:
-                    this.OnDownloadEnded((Sucaier)sender);
+                    this.OnDownloadEnded(sucaier);
                     break;
                 case SucaierState.Sucai_Working_Chongtijiao:
-                    this.OnDownloadEnded((Sucaier)sender);
+                    this.OnDownloadEnded(sucaier);
                     break;
                 case SucaierState.Sucai_Working_Error:
-                    this.OnDownloadEnded((Sucaier)sender);
+                    this.OnDownloadEnded(sucaier);
                     break;
 
             }
