@@ -58,6 +58,14 @@ namespace IxreTia.Common
             {
                 new BinaryFormatter().Serialize(fs, hashtable);
             }
+            ReplaceWithTemp(filename);
+        }
+
+        /// <summary>
+        /// Puts filename.tmp, written whole, in the place of filename.
+        /// </summary>
+        internal static void ReplaceWithTemp(string filename)
+        {
             if (File.Exists(filename))
             {
                 File.Replace(filename + ".tmp", filename, null);

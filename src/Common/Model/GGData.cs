@@ -36,14 +36,7 @@ namespace IxreTia.Common.Model
                     DataContractSerializer serializer = new DataContractSerializer(typeof(Dictionary<string, GG_Item>));
                     serializer.WriteObject(fs, DataModel);
                 }
-                if (File.Exists(filename))
-                {
-                    File.Replace(filename + ".tmp", filename, null);
-                }
-                else
-                {
-                    File.Move(filename + ".tmp", filename);
-                }
+                DRAVIDEXHandler.ReplaceWithTemp(filename);
             }
             catch (Exception ex)
             {
