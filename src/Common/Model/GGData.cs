@@ -27,21 +27,14 @@ namespace IxreTia.Common.Model
         }
         public void SaveDat()
         {
-            try
+            string filename = AppDomain.CurrentDomain.BaseDirectory + "data.dat";
+            // Written whole to data.dat.tmp first, so a failed write leaves data.dat as it was.
+            using (var fs = new FileStream(filename + ".tmp", FileMode.Create))
             {
-                string filename = AppDomain.CurrentDomain.BaseDirectory + "data.dat";
-                // Written whole to data.dat.tmp first, so a failed write leaves data.dat as it was.
-                using (var fs = new FileStream(filename + ".tmp", FileMode.Create))
-                {
-                    DataContractSerializer serializer = new DataContractSerializer(typeof(Dictionary<string, GG_Item>));
-                    serializer.WriteObject(fs, DataModel);
-                }
-                DRAVIDEXHandler.ReplaceWithTemp(filename);
+                DataContractSerializer serializer = new DataContractSerializer(typeof(Dictionary<string, GG_Item>));
+                serializer.WriteObject(fs, DataModel);
             }
-            catch (Exception ex)
-            {
-                throw;
-            }
+            DRAVIDEXHandler.ReplaceWithTemp(filename);
         }
         public Dictionary<string, GG_Item> LoadDat()
         {
